@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Reflection;
+
+namespace AIFootball
+{
+	/// <summary>
+	/// Loads, saves and deletes the teams XML file.
+	/// </summary>
+	public class MyXML
+	{
+		public string FilePath;
+		public string XmlFileName = @"\teams.xml";
+		public MyXML()
+		{
+			GetPath();
+			// The file sits next to the executable. XmlFileName starts with a backslash so it can
+			// be joined directly onto the directory.
+			XmlFileName = FilePath + XmlFileName;
+		}
+
+		public void DeleteFile()
+		{
+			// A missing or locked file is ignored silently.
+			try
+			{
+				System.IO.File.Delete(XmlFileName);
+			}
+			catch(Exception)
+			{}
+		}//end DeleteFile
+
+		public void SaveXML(DataSet ds)
+		{
+			
+			try
+			{
+				// A failed write is swallowed, so callers get no sign that the save failed.
+				ds.WriteXml(XmlFileName); 
+			}
+			catch(Exception)
+			{}
+		}//end SaveXml
+
+		private void GetPath()
+		{
+			FilePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+		}//end GetPath
+
+		public void CreateSampleXML()
+		{
+		}
+
+		/// <summary>
+		/// Returns a dataset
+		/// </summary>
+		/// <returns></returns>
+		public DataSet LoadXML()
+		{
+			try
+			{
+				DataSet dS = new DataSet();
+
+				// Null is returned both when no file exists and when reading fails, so callers
+				// cannot tell the two cases apart.
+				if (!File.Exists(XmlFileName))
+				{
+					return null;
+				}
+				else
+				{
+					dS.ReadXml(XmlFileName);
+					return dS;
+				}
+			}
+			catch(Exception)
+			{ return null; }
+		}//end LoadXML
+
+	}//end MyXML
+}//end namespace
