@@ -17,14 +17,14 @@ namespace AIFootball
 	 		
 
 		/// <summary>
-		/// The onside check comes first in the fourth quarter when the CPU trails. Otherwise the
-		/// split is 59% deep, 30% middle and 11% short.
+		/// The onside check comes first in the last two minutes of the fourth quarter when the CPU
+		/// trails. Otherwise the split is 59% deep, 30% middle and 11% short.
 		/// </summary>
 		public string SelectKickoff(Settings settings)
 		{
 			int play;
 
-			if (settings.SecondsLeft < 120 && settings.Quarter == 4 && CPULosing(settings)) 
+			if (settings.MinutesLeft * 60 + settings.SecondsLeft < 120 && settings.Quarter == 4 && CPULosing(settings)) 
 			{
 				// Check for onside kick
 				return "SpecialKOnside";
@@ -683,7 +683,7 @@ namespace AIFootball
 						return "Def77";
 				}
 			}
-			else if (settings.SecondsLeft < 90 && !CPULosing(settings))
+			else if (settings.MinutesLeft * 60 + settings.SecondsLeft < 90 && !CPULosing(settings))
 			{
 				// Prepare to stop the pass if trying to run the clock out
 				return DefPass(settings);

@@ -95,8 +95,11 @@ namespace AIFootball
 				// Borrow a minute while minutes remain.
 				if (settings.MinutesLeft > 0)
 				{
-					settings.SecondsLeft = 60 - secs;
-					settings.MinutesLeft--;
+					if (settings.SecondsLeft < 0)
+					{
+						settings.SecondsLeft += 60;
+						settings.MinutesLeft--;
+					}
 					gui.UpdateClock(settings.Quarter, settings.MinutesLeft, settings.SecondsLeft);
 					return;
 				}

@@ -684,8 +684,8 @@ namespace AIFootball
 
                 if (IsTouchdown())
                 {
-                    // Every touchdown also adds the remaining distance to PASSYDS, even on a run.
-                    stats.Update(settings, "PASSYDS", settings.YardsToTD);
+                    // The play's yards were credited above; trim them to the distance scored.
+                    stats.Update(settings, playDescript.StartsWith("R") ? "RUSHYDS" : "PASSYDS", settings.YardsToTD - settings.YardsGained);
                     gui.UpdateStatus(settings.YardsToTD.ToString() + " yd gain" + settings.PlayDescription, false);
                     Score("TD");
                     KillTime(8);
@@ -900,7 +900,7 @@ namespace AIFootball
                 {
                     if (settings.VisitorRanking != settings.HomeRanking)
                     {
-                        pct = pct + tables.AdjustPctForRank();
+                        pct = pct + tables.AdjustPctForRank(settings);
                     }
                 }
                 
@@ -958,6 +958,7 @@ namespace AIFootball
 			}
 			else
 			{
+				PrepareForKickoff(settings.TeamWithBall);
 				Kickoff(cpu.SelectKickoff(settings));
 			}
 
@@ -1323,11 +1324,12 @@ namespace AIFootball
         }
 
         /// <summary>
-        /// A position below 1 means the ball is behind the offense's own goal line.
+        /// Judged, as the sack rule is, on where the play leaves the ball: a position below 1 on
+        /// the offense's own side means the ball is behind its own goal line.
         /// </summary>
         private Boolean IsSafety()
         {
-            if (settings.BallPosition < 1)
+            if (settings.BallPosition + settings.YardsGained < 1 && settings.YardsToTD > 50)
             {
                 return true;
             }
@@ -1545,10 +1547,9 @@ namespace AIFootball
                 else
                 {
                     // Below 50 the ball is still on the kicking team's half, which is the
-                    // receivers' attacking side.
+                    // receivers' attacking side, so SideOfField stays the kicking team.
                     settings.BallPosition = (settings.BallPosition + ballPos) - advanced;
                     settings.YardsToTD = settings.BallPosition;
-                    SwitchSideOfField();
                 }
 
 

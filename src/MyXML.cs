@@ -11,13 +11,12 @@ namespace AIFootball
 	public class MyXML
 	{
 		public string FilePath;
-		public string XmlFileName = @"\teams.xml";
+		public string XmlFileName = "teams.xml";
 		public MyXML()
 		{
 			GetPath();
-			// The file sits next to the executable. XmlFileName starts with a backslash so it can
-			// be joined directly onto the directory.
-			XmlFileName = FilePath + XmlFileName;
+			// The file sits next to the executable.
+			XmlFileName = Path.Combine(FilePath, XmlFileName);
 		}
 
 		public void DeleteFile()
@@ -45,7 +44,7 @@ namespace AIFootball
 
 		private void GetPath()
 		{
-			FilePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+			FilePath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 		}//end GetPath
 
 		public void CreateSampleXML()
