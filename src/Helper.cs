@@ -67,6 +67,7 @@ namespace AIFootball
 	/// The field order matches the native process information layout that CreateProcess fills in.
 	/// Do not reorder it.
 	/// </summary>
+	[StructLayout(LayoutKind.Sequential)]
 	public class ProcessInfo 
 	{
 		public IntPtr hProcess;	

@@ -18,9 +18,9 @@ namespace AIFootball.Tests
 			using (Game game = new Game(Game.HOME))
 			{
 				game.Ball(Game.HOME, Game.HOME, 20, 80, 10);
-				// Play time, no turnover, no flag, a Nickel Safety Blitz, no breakaway, the top of
+				// A Nickel Safety Blitz, play time, no turnover, no flag, no breakaway, the top of
 				// the row's range (7 + 3), no change to it.
-				Rolls.Use(18, 100, 100, 100, 53, 100, 999, 100);
+				Rolls.Use(100, 53, 18, 100, 100, 100, 999, 100);
 
 				game.Click("mnuRunHBLToss");
 
@@ -37,8 +37,8 @@ namespace AIFootball.Tests
 			using (Game game = new Game(Game.VISITOR))
 			{
 				game.Ball(Game.VISITOR, Game.VISITOR, 20, 80, 10);
-				// ... a completion roll of 1, the top of the short range, no sack.
-				Rolls.Use(18, 100, 100, 100, 53, 100, 1, 999, 100);
+				// As above, then a completion roll of 1, the top of the short range, no sack.
+				Rolls.Use(100, 53, 18, 100, 100, 100, 1, 999, 100);
 
 				game.Click("mnuWRS4QuickInOuts");
 
@@ -56,7 +56,7 @@ namespace AIFootball.Tests
 			{
 				game.Ball(Game.HOME, Game.VISITOR, 1, 1, -99);
 				// A 3-yard run from the 1 against Goal Line Rush Right.
-				Rolls.Use(18, 100, 100, 100, 6, 100, 999, 100);
+				Rolls.Use(100, 6, 18, 100, 100, 100, 999, 100);
 
 				game.Click("mnuRunHBLToss");
 
@@ -74,7 +74,7 @@ namespace AIFootball.Tests
 			{
 				game.Ball(Game.HOME, Game.HOME, 2, 98, 10);
 				// FB Middle into a 5-2 LB Pinch for a 3-yard loss.
-				Rolls.Use(18, 100, 100, 1, 15, 100, -3, 100);
+				Rolls.Use(1, 15, 18, 100, 100, 100, -3, 100);
 
 				game.Click("mnuRunFBMiddle");
 

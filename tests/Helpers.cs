@@ -44,6 +44,7 @@ namespace AIFootball.Tests
 		public string Answer = "Yes";
 		public Action<Form> OnDialog;
 		private readonly Timer timer = new Timer();
+		private readonly HashSet<Form> answered = new HashSet<Form>();
 
 		public Dialogs()
 		{
@@ -54,11 +55,12 @@ namespace AIFootball.Tests
 
 		private void Tick()
 		{
-			List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+			List<Form> open = Application.OpenForms.Cast<Form>().Where(f => !answered.Contains(f)).ToList();
 			Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
 
 			if (box != null)
 			{
+				answered.Add(box);
 				Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
 				List<Button> buttons = box.Controls.OfType<Button>().ToList();
 				(buttons.FirstOrDefault(b => b.Text == Answer) ?? buttons[0]).PerformClick();
@@ -67,6 +69,7 @@ namespace AIFootball.Tests
 			{
 				foreach (Form f in open.Where(f => f.Modal && f.Visible))
 				{
+					answered.Add(f);
 					if (OnDialog != null)
 					{
 						OnDialog(f);

@@ -73,6 +73,7 @@ namespace AIFootball.Tests
 				using (Dialogs dialogs = new Dialogs())
 				{
 					rankings.Show();
+					Application.DoEvents();
 					TextBox rank = Reflect.Get<TextBox>(rankings, "txtRank");
 					Button update = Reflect.Get<Button>(rankings, "btnUpdate");
 
@@ -83,7 +84,11 @@ namespace AIFootball.Tests
 					Assert.Equal(new[] { "Please enter a ranking between 10 and 50.", "Please enter a ranking between 10 and 50." }, dialogs.Messages);
 					Assert.Equal(saved, File.ReadAllText(xml.XmlFileName));
 
+					// Typed into the box, which the binding takes when the focus moves on.
+					rank.Focus();
 					rank.Text = "12";
+					update.Focus();
+					Application.DoEvents();
 					update.PerformClick();
 					Assert.Empty(dialogs.Messages.GetRange(2, dialogs.Messages.Count - 2));
 					Assert.Equal("12", xml.LoadXML().Tables[0].Select("longname = 'Arizona Cardinals'")[0]["ranking"]);

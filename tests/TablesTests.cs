@@ -17,7 +17,7 @@ namespace AIFootball.Tests
 		[Fact]
 		public void RunsGainLessAgainstRunDefensesAndLessStillIntoTheLBCall()
 		{
-			Rolls.Use(0, 0, 0, 0);
+			Rolls.Use(-999, -999, -999, -999);
 			int vs43Run = tables.GetRushYardage("E-28");
 			int vs43Pass = tables.GetRushYardage("E-32");
 			int vsLBLeft = tables.GetRushYardage("E-29");
