@@ -18,24 +18,24 @@ namespace AIFootball
 		private static readonly int[,] rushYards =
 		{
 			//	 3-4R 3-4P 4-4R 4-4P 4-3R 4-3P 5-2R 5-2P Dime NckR NckP Goal
-			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	5,	1	},	// B FB Left
+			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	6,	1	},	// B FB Left
 			{	3,	4,	2,	4,	2,	4,	1,	4,	6,	3,	5,	1	},	// C FB Middle
-			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	5,	1	},	// D FB Right
+			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	6,	1	},	// D FB Right
 			{	4,	6,	3,	5,	3,	6,	2,	5,	8,	4,	7,	0	},	// E HB Left Toss
-			{	4,	6,	2,	5,	3,	5,	2,	5,	7,	4,	6,	1	},	// F HB Left Follow FB
+			{	4,	6,	2,	5,	3,	5,	2,	5,	7,	4,	7,	1	},	// F HB Left Follow FB
 			{	2,	6,	2,	6,	2,	6,	1,	6,	8,	3,	7,	0	},	// G HB Left Delayed Draw
 			{	3,	5,	2,	5,	3,	5,	2,	4,	6,	3,	6,	1	},	// H HB Left Isolation
 			{	3,	5,	2,	4,	3,	5,	1,	4,	6,	3,	6,	1	},	// I HB Middle Follow FB
 			{	2,	6,	1,	6,	2,	6,	1,	5,	8,	3,	7,	0	},	// J HB Middle Draw
-			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	5,	1	},	// K HB Middle Isolation
+			{	3,	5,	2,	4,	3,	5,	2,	4,	6,	3,	6,	1	},	// K HB Middle Isolation
 			{	4,	6,	3,	5,	3,	6,	2,	5,	8,	4,	7,	0	},	// L HB Right Toss
-			{	4,	6,	2,	5,	3,	5,	2,	5,	7,	4,	6,	1	},	// M HB Right Follow FB
+			{	4,	6,	2,	5,	3,	5,	2,	5,	7,	4,	7,	1	},	// M HB Right Follow FB
 			{	2,	6,	2,	6,	2,	6,	1,	6,	8,	3,	7,	0	},	// N HB Right Delayed Draw
 			{	3,	5,	2,	5,	3,	5,	2,	4,	6,	3,	6,	1	},	// O HB Right Isolation
 			{	2,	5,	1,	5,	2,	5,	1,	5,	7,	3,	6,	0	},	// P QB Draw
 			{	1,	1,	1,	1,	1,	1,	1,	1,	1,	1,	1,	1	},	// Q QB Sneak
-			{	4,	6,	3,	5,	3,	6,	3,	5,	7,	4,	6,	0	},	// R Option Left
-			{	4,	6,	3,	5,	3,	6,	3,	5,	7,	4,	6,	0	}	// S Option Right
+			{	4,	6,	3,	5,	3,	6,	3,	5,	7,	4,	7,	0	},	// R Option Left
+			{	4,	6,	3,	5,	3,	6,	3,	5,	7,	4,	7,	0	}	// S Option Right
 		};
 
 		private static readonly string[] rushNames =

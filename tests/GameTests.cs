@@ -37,8 +37,10 @@ namespace AIFootball.Tests
 			using (Game game = new Game(Game.VISITOR))
 			{
 				game.Ball(Game.VISITOR, Game.VISITOR, 20, 80, 10);
-				// As above, then a completion roll of 1, the top of the short range, no sack.
-				Rolls.Use(100, 53, 18, 100, 100, 100, 1, 999, 100);
+				// As above, then a completion roll of 71, the most that 59% from the table, 3, the 4
+				// points of the Bills' ranking (45) over the Dolphins' (29) and 5 complete; the top
+				// of the short range; no sack.
+				Rolls.Use(100, 53, 18, 100, 100, 100, 71, 999, 100);
 
 				game.Click("mnuWRS4QuickInOuts");
 
