@@ -48,6 +48,7 @@ namespace AIFootball.Tests
 				Assert.Equal(2, game.Settings.Down);
 				Assert.Equal(1, game.Stats.VPassComp);
 				Assert.Equal(9, game.Stats.VPassYds);
+				Assert.Equal("9 yd gain on Short 4 WRs Quick In/Outs vs Nickel Safety Blitz", game.Field.lblStatus.Text);
 			}
 		}
 

@@ -8,13 +8,6 @@ namespace AIFootball.Tests
 		private readonly Tables tables = new Tables(new Settings());
 
 		[Fact]
-		public void DescriptionNamesTheOffenseAndTheDefenseAsTheMenusDo()
-		{
-			Assert.Equal(" on HB Left Toss vs 4-3 Base", tables.GetPlayDescription("RE-28"));
-			Assert.Equal(" on Deep 3 WRs Deep Post vs Dime Prevent", tables.GetPlayDescription("PAB-61"));
-		}
-
-		[Fact]
 		public void RunsGainLessAgainstRunDefensesAndLessStillIntoTheLBCall()
 		{
 			Rolls.Use(-999, -999, -999, -999);
