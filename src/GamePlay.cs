@@ -2114,8 +2114,6 @@ namespace AIFootball
             {
                 //its a real FG
 
-                stats.Update(settings, "FGATT", 1);
-
                 Int32 goodballrange;
 
                 // YardsToTD under 44 is required. The kick length shown is YardsToTD + 17, so the
@@ -2149,6 +2147,8 @@ namespace AIFootball
                     MessageBox.Show("You are too far away for a FG attempt.", "AI Football");
                     return;
                 }
+
+                stats.Update(settings, "FGATT", 1);
 
                 if (f <= goodballrange)
                 {

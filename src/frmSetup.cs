@@ -246,6 +246,12 @@ namespace AIFootball
 			field.ShowDialog();
 			// The closed game's clock must not go on ticking.
 			field.timer1.Enabled = false;
+			// The trial's end closes every form with Application.Exit inside the field's loop;
+			// under Mono this form's loop then waits for ever, so the program ends here.
+			if (IsDisposed)
+			{
+				Environment.Exit(0);
+			}
 		}//end btnPlay_Click
 
 		private void btnRankings_Click(object sender, System.EventArgs e)

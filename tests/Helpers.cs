@@ -35,12 +35,15 @@ namespace AIFootball.Tests
 	}
 
 	/// <summary>
-	/// Answers the modal windows a test opens on its thread: records each message box and clicks
-	/// its Yes (or its only button), and hands any other dialog to OnDialog before closing it.
+	/// Answers the modal windows a test opens on its thread: records each message box, calls
+	/// OnMessage while it is up and clicks its Answer (or its only button), and hands any other
+	/// dialog to OnDialog before closing it.
 	/// </summary>
 	internal sealed class Dialogs : IDisposable
 	{
 		public readonly List<string> Messages = new List<string>();
+		public string Answer = "Yes";
+		public Action OnMessage;
 		public Action<Form> OnDialog;
 		private readonly Timer timer = new Timer();
 		private readonly HashSet<Form> answered = new HashSet<Form>();
@@ -61,8 +64,12 @@ namespace AIFootball.Tests
 			{
 				answered.Add(box);
 				Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+				if (OnMessage != null)
+				{
+					OnMessage();
+				}
 				List<Button> buttons = box.Controls.OfType<Button>().ToList();
-				(buttons.FirstOrDefault(b => b.Text == "Yes") ?? buttons[0]).PerformClick();
+				(buttons.FirstOrDefault(b => b.Text == Answer) ?? buttons[0]).PerformClick();
 			}
 			else
 			{

@@ -70,5 +70,64 @@ namespace AIFootball.Tests
 			clock.KillTime(ref s, 1);
 			Assert.Equal("4:00", field.lblClock.Text);
 		}
+
+		[Fact]
+		public void PauseStopsTheClockWhileItsMessageIsUp()
+		{
+			using (Game game = new Game(Game.HOME))
+			{
+				bool runningDuringMessage = true;
+				game.Field.timer1.Enabled = true;
+				game.Dialogs.OnMessage = delegate { runningDuringMessage = game.Field.timer1.Enabled; };
+
+				game.Click("mnuGamePause");
+
+				Assert.Equal("Game is paused.  Click OK to resume.", game.Dialogs.Messages[game.Dialogs.Messages.Count - 1]);
+				Assert.False(runningDuringMessage);
+				Assert.True(game.Field.timer1.Enabled);
+			}
+		}
+
+		[Fact]
+		public void ThreeTimeoutsAndNoMore()
+		{
+			using (Game game = new Game(Game.HOME))
+			{
+				game.Dialogs.Messages.Clear();
+
+				for (int i = 0; i < 4; i++)
+				{
+					game.Click("mnuGameTimeout");
+				}
+
+				Assert.Equal(new[] { "Timeout has been called.  2 timeout(s) remaining.", "Timeout has been called.  1 timeout(s) remaining.", "Timeout has been called.  0 timeout(s) remaining.", "You have no timeouts remaining." }, game.Dialogs.Messages);
+				Assert.Equal(0, game.Settings.UserTimeouts);
+				Assert.False(game.Field.mnuGameTimeout.Enabled);
+			}
+		}
+
+		[Fact]
+		public void TrialEndsAtHalftimeWithThePurchaseMessage()
+		{
+			using (Game game = new Game(Game.HOME))
+			{
+				game.Ball(Game.HOME, Game.HOME, 20, 80, 10);
+				Settings s = game.Settings;
+				s.Quarter = 2;
+				s.MinutesLeft = 0;
+				s.SecondsLeft = 5;
+				s.TwoMinuteWarningFired = true;
+				game.Settings = s;
+				// Every roll at its top: a 10-yard run that takes 18 seconds, past the end of the half.
+				Rolls.Use();
+
+				game.Click("mnuRunHBLToss");
+
+				Assert.Equal("Thank you for trying out AI Football.  Please purchase the full version from where you downloaded the trial or from www.gamevendor.example.", game.Dialogs.Messages[game.Dialogs.Messages.Count - 1]);
+				Assert.True(game.Field.IsDisposed);
+				Assert.Equal(Game.HOME, game.Settings.TeamWithBall);
+				Assert.Equal(30, game.Settings.BallPosition);
+			}
+		}
 	}
 }
