@@ -265,7 +265,7 @@ namespace AIFootball.Tests
 			using (Game game = new Game(Game.HOME))
 			{
 				game.Ball(Game.HOME, Game.VISITOR, 1, 1, -99);
-				// The touchdown run of the test above, then a good kick.
+				// The touchdown run of TouchdownRunCreditsTheDistanceOnceToRushing, then a good kick.
 				Rolls.Use(100, 6, 18, 100, 100, 100, 999, 100, 1);
 				game.Click("mnuRunHBLToss");
 
