@@ -258,6 +258,7 @@ namespace AIFootball
 		{
 			frmRankings rankings = new frmRankings();
 			rankings.ShowDialog();
+			rankings.Dispose();
 			LoadTeams();
 		}//end btnRankings_Click
 	}//end class frmSetup
