@@ -512,7 +512,7 @@ namespace AIFootball
                 }
                 else if (playDescript.Substring (0,2) == "FG")
                 {
-                    //its a FG attempt fake
+                    //the computer's FG attempt, a real kick
                     ExecuteSpecialTeams("SpecialFG");
                     return;
                 }
@@ -744,10 +744,10 @@ namespace AIFootball
         /// </summary>
         private void SpikeBall()
         {
+            KillTime(2);
+
             if (!settings.IsHalftime && !settings.IsGameOver)
             {
-                KillTime(2);
-
                 settings.YardsGained = 0;
                 gui.UpdateStatus("QB spiked ball to stop the clock - loss of down.", false);
                 gui.UpdateAnnounce("PASS INCOMPLETE");
@@ -868,7 +868,7 @@ namespace AIFootball
                 {
                     //user has the ball, are they passing out or mesh?
                     //if so adjust previous calc
-                    if (playCode.Substring(0, 2) == "Y2" || playCode.Substring(0, 2) == "Z2" || playCode.Substring(0, 1) == "A")
+                    if (playCode.Substring(1, 2) == "Y2" || playCode.Substring(1, 2) == "Z2" || playCode.Substring(1, 1) == "A")
                     {
                         pct = pct - 2;
                     }
@@ -2188,7 +2188,9 @@ namespace AIFootball
                             return;
                         }
 
-                        settings.BallPosition = settings.BallPosition - Common.GetRandomNo(0, 12);
+                        // Recovered behind the kick, a loss to the kicking team.
+                        settings.YardsGained = -Common.GetRandomNo(0, 12);
+                        UpdateBallPosition();
                     }
 
                     // Sets the frame used below, and Turnover then works out YardsToTD again for

@@ -32,14 +32,7 @@ namespace AIFootball
 
 		public void SaveXML(DataSet ds)
 		{
-			
-			try
-			{
-				// A failed write is swallowed, so callers get no sign that the save failed.
-				ds.WriteXml(XmlFileName); 
-			}
-			catch(Exception)
-			{}
+			ds.WriteXml(XmlFileName); 
 		}//end SaveXml
 
 		private void GetPath()
@@ -61,8 +54,7 @@ namespace AIFootball
 			{
 				DataSet dS = new DataSet();
 
-				// Null is returned both when no file exists and when reading fails, so callers
-				// cannot tell the two cases apart.
+				// Null is returned only when no file exists; a read error reaches the caller.
 				if (!File.Exists(XmlFileName))
 				{
 					return null;
@@ -73,7 +65,7 @@ namespace AIFootball
 					return dS;
 				}
 			}
-			catch(Exception)
+			catch(FileNotFoundException)
 			{ return null; }
 		}//end LoadXML
 

@@ -153,10 +153,10 @@ namespace AIFootball
 				dt.DefaultView.RowFilter = "teamtype = 'NFL'";
 				dt.DefaultView.Sort = "longname";
 				cboTeams.DataSource = dt.DefaultView;
-				// Binding the text box to the same view as the combo box makes it show and edit
-				// the ranking of the picked team, so the edit lands in ds and is written by
+				// Binding the text box to the same view as the combo box makes it show the
+				// ranking of the picked team; btnUpdate_Click writes a checked edit into ds for
 				// SaveXML.
-				txtRank.DataBindings.Add("Text",dt.DefaultView,"ranking"); 
+				txtRank.DataBindings.Add("Text",dt.DefaultView,"ranking",false,DataSourceUpdateMode.Never); 
 				ListViewItem  lvi;
 				lv.Columns.Add("Team", 95, HorizontalAlignment.Left);
 				lv.Columns.Add("Rank",50,HorizontalAlignment.Right); 
@@ -197,16 +197,22 @@ namespace AIFootball
 				this.btnUpdate.Enabled = false;
 				// Lets the disabled button repaint before the save blocks the thread.
 				Application.DoEvents();
+				this.txtRank.DataBindings["Text"].WriteValue();
 				xml.SaveXML(ds);
 				// Rebuilds the list and bindings from the saved file.
 				LoadData();
 				Application.DoEvents();
 				this.btnUpdate.Enabled = true;
 			}
-			catch (Exception)
+			catch (FormatException)
 			{
-				// Any failure here, including a failed save, shows the range message.
 				MessageBox.Show("Please enter a ranking between 10 and 50.","AI Football");
+			}
+			catch (Exception ex)
+			{
+				// A failed save: the real error, and the button back for another try.
+				MessageBox.Show(ex.Message + "\nUnable to save XML file","AI Football");
+				this.btnUpdate.Enabled = true;
 			}
 					
 		}

@@ -234,7 +234,7 @@ namespace AIFootball.Tests
 		}
 
 		[Fact]
-		public void FieldGoalScoresThreeAndIsRefusedFrom44Yards()
+		public void FieldGoalScoresThreeIsRefusedFrom44YardsAndIsLostWhereBlocked()
 		{
 			using (Game game = new Game(Game.HOME))
 			{
@@ -256,6 +256,16 @@ namespace AIFootball.Tests
 				Assert.Equal(1, game.Stats.HFGMade);
 				Assert.Equal(1, game.Stats.HFGAtt);
 				Assert.Equal("37 yd FG is good.  Select a Kickoff from the menu.", game.Field.lblStatus.Text);
+
+				game.Ball(Game.HOME, Game.VISITOR, 5, 5, -99);
+				// Not good from the 5, blocked, not returned, and recovered 12 yards behind the kick.
+				Rolls.Use(96, 17, 1, 12);
+				game.Click("menuSpecialFG");
+
+				Assert.Equal(Game.VISITOR, game.Settings.TeamWithBall);
+				Assert.Equal(Game.VISITOR, game.Settings.SideOfField);
+				Assert.Equal(17, game.Settings.BallPosition);
+				Assert.Equal(83, game.Settings.YardsToTD);
 			}
 		}
 

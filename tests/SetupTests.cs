@@ -92,6 +92,16 @@ namespace AIFootball.Tests
 					update.PerformClick();
 					Assert.Empty(dialogs.Messages.GetRange(2, dialogs.Messages.Count - 2));
 					Assert.Equal("12", xml.LoadXML().Tables[0].Select("longname = 'Arizona Cardinals'")[0]["ranking"]);
+
+					// A rank out of range left in the box when another team is picked is not saved.
+					rank.Focus();
+					rank.Text = "99";
+					update.Focus();
+					Application.DoEvents();
+					Reflect.Get<ComboBox>(rankings, "cboTeams").SelectedIndex = 1;
+					Application.DoEvents();
+					update.PerformClick();
+					Assert.Equal("12", xml.LoadXML().Tables[0].Select("longname = 'Arizona Cardinals'")[0]["ranking"]);
 					rankings.Close();
 				}
 			}
