@@ -404,14 +404,12 @@ namespace AIFootball
             //3rd down
             //3 yd gain on 3rd and 8 makes it 1st and 5
 
-            Boolean resigned = true;
-
             // A goal-to-go series never earns a new first down by yardage; it ends only by a score
             // or a turnover.
             if (settings.YardsGained >= settings.YardsToGo && settings.YardsToGo != settings.GOALTOGO)
             {
                 MadeFirstDown();
-                return resigned;
+                return true;
             }
             else
             {
@@ -434,7 +432,7 @@ namespace AIFootball
                 }
             }
 
-            return resigned;
+            return true;
         }
         
         /// <summary>
@@ -505,9 +503,7 @@ namespace AIFootball
                 {
                     //its a punt play
                     int x = playDescript.IndexOf("-");
-                    string test = playDescript.Substring(0, x);
-
-                    ExecuteSpecialTeams(test);
+                    ExecuteSpecialTeams(playDescript.Substring(0, x));
                     return;
                 }
                 else if (playDescript.Substring (0,2) == "FG")
@@ -630,8 +626,7 @@ namespace AIFootball
                     {
                         //an average back up QB gets sacked 4-12 yards back
 
-                        Int32 rand = Common.GetRandomNo(4,12); 
-                        settings.YardsGained = -rand;
+                        settings.YardsGained = -Common.GetRandomNo(4,12);
 
                         gui.UpdateAnnounce("QB SACKED");
                         
@@ -660,13 +655,11 @@ namespace AIFootball
                         else
 						{
 							settings.YardsGained = gain;
-                            String report;
 							
 							stats.Update(settings, "PASSATT", 1);
 							stats.Update(settings, "PASSCOMP", 1);
 							stats.Update(settings, "PASSYDS", settings.YardsGained);
-                            report = gain.ToString() + " yd gain" + settings.PlayDescription;
-                            gui.UpdateStatus(report, false);
+                            gui.UpdateStatus(gain.ToString() + " yd gain" + settings.PlayDescription, false);
                             clock = "GO";
                         }
                     }
@@ -1752,7 +1745,7 @@ namespace AIFootball
                 //if back into own end zone, half the distance to goal
                 if (yardsGained * -1 >= (100 - settings.YardsToTD))
                 {
-                    settings.YardsGained = System.Convert.ToInt32((100 - settings.YardsToTD) / 2);
+                    settings.YardsGained = (100 - settings.YardsToTD) / 2;
                     settings.YardsGained = settings.YardsGained * -1;
                     gui.UpdateStatus("  Half the distance to the goal.", true);
                 }
@@ -1772,7 +1765,7 @@ namespace AIFootball
                 if (settings.YardsToTD <= settings.YardsGained)
                 {
                     //offense is in the end zone, half the distance
-                    settings.YardsGained = System.Convert.ToInt32(settings.YardsToTD / 2);
+                    settings.YardsGained = settings.YardsToTD / 2;
                     gui.UpdateStatus("  Half the distance to the goal - First Down", true);
 
                     MadeFirstDown();
