@@ -307,10 +307,10 @@ namespace AIFootball
 						&& settings.YardsToTD < 60)
 					{
 						// Go for the TD on 4th & 1 if we are behind in 2nd half and < 60 yards to TD.
-						int temp = Common.GetRandomNo(1, 100);
+						int roll = Common.GetRandomNo(1, 100);
 
 						// 29% run, otherwise punt.
-						if (temp < 30)
+						if (roll < 30)
 						{
 							offPlay = Run(settings);
 						}
@@ -360,14 +360,14 @@ namespace AIFootball
 				}
 			}
 
-			int temp = Common.GetRandomNo(1, 100);
+			int roll = Common.GetRandomNo(1, 100);
 
 			// 59% long, 25% middle, 16% run.
-			if (temp < 60)
+			if (roll < 60)
 			{
 				return LongPass();
 			}
-			else if (temp < 85)
+			else if (roll < 85)
 			{
 				return MiddlePass();
 			}
@@ -404,13 +404,13 @@ namespace AIFootball
 				}
 			}
 
-			int temp = Common.GetRandomNo(1, 100);
+			int roll = Common.GetRandomNo(1, 100);
 
-			if (temp < 60)
+			if (roll < 60)
 			{
 				return LongPass();
 			}
-			else if (temp < 85)
+			else if (roll < 85)
 			{
 				return MiddlePass();
 			}
@@ -518,15 +518,15 @@ namespace AIFootball
 
 		private string Run(Settings settings)
 		{
-			int temp = Common.GetRandomNo(1, 17);
+			int roll = Common.GetRandomNo(1, 17);
 
-			// temp is at most 17, so a 1-yard-to-go run always returns RQ.
-			if (settings.YardsToGo == 1 && temp < 20)
+			// roll is at most 17, so a 1-yard-to-go run always returns RQ.
+			if (settings.YardsToGo == 1 && roll < 20)
 			{
 				return "RQ";
 			}
 
-			switch (temp)
+			switch (roll)
 			{
 				case 1:
 					return "RB";

@@ -525,10 +525,10 @@ namespace AIFootball
 		/// </summary>
 		public void UpdateScoreboard(int scoringTeam, int numberOfPts, ref Settings settings)
 		{
-			int tempInt;
+			int score;
 			// This new Label is only a placeholder. For quarters 1 to 4 it is replaced by a
 			// scoreboard label before it is read.
-			Label lblTemp = new Label();
+			Label lblQuarterScore = new Label();
 			
 			//determine scoring team
 			if (scoringTeam == settings.VISITOR)
@@ -536,16 +536,16 @@ namespace AIFootball
 				switch (settings.Quarter)
 				{
 					case 1:
-						lblTemp = lblQ1V;
+						lblQuarterScore = lblQ1V;
 						break;
 					case 2:
-						lblTemp = lblQ2V;
+						lblQuarterScore = lblQ2V;
 						break;
 					case 3:
-						lblTemp = lblQ3V;
+						lblQuarterScore = lblQ3V;
 						break;
 					case 4:
-						lblTemp = lblQ4V;
+						lblQuarterScore = lblQ4V;
 						break;
 				}//end switch
 
@@ -554,16 +554,16 @@ namespace AIFootball
 				if (settings.Quarter <= 4)
 				{
 					//update quarter totals
-					tempInt = Convert.ToInt32(lblTemp.Text);
-					tempInt = tempInt + numberOfPts;
-					lblTemp.Text = tempInt.ToString();
+					score = Convert.ToInt32(lblQuarterScore.Text);
+					score = score + numberOfPts;
+					lblQuarterScore.Text = score.ToString();
 				}
 				
 				//update game total
-				tempInt = Convert.ToInt32(lblTotalV.Text);
-				tempInt = tempInt + numberOfPts;
-				lblTotalV.Text = tempInt.ToString();
-				settings.VisitorScore = tempInt;
+				score = Convert.ToInt32(lblTotalV.Text);
+				score = score + numberOfPts;
+				lblTotalV.Text = score.ToString();
+				settings.VisitorScore = score;
 
 			}//end Visitor
 			else//HOME
@@ -572,16 +572,16 @@ namespace AIFootball
 				switch (settings.Quarter)
 				{
 					case 1:
-						lblTemp = lblQ1H;
+						lblQuarterScore = lblQ1H;
 						break;
 					case 2:
-						lblTemp = lblQ2H;
+						lblQuarterScore = lblQ2H;
 						break;
 					case 3:
-						lblTemp = lblQ3H;
+						lblQuarterScore = lblQ3H;
 						break;
 					case 4:
-						lblTemp = lblQ4H;
+						lblQuarterScore = lblQ4H;
 						break;
 					case 5:
 						break;
@@ -590,16 +590,16 @@ namespace AIFootball
 				if (settings.Quarter <= 4)
 				{
 					//update quarter totals
-					tempInt = Convert.ToInt32(lblTemp.Text);
-					tempInt = tempInt + numberOfPts;
-					lblTemp.Text = tempInt.ToString();
+					score = Convert.ToInt32(lblQuarterScore.Text);
+					score = score + numberOfPts;
+					lblQuarterScore.Text = score.ToString();
 				}
 
 				//update game total
-				tempInt = Convert.ToInt32(lblTotalH.Text);
-				tempInt = tempInt + numberOfPts;
-				lblTotalH.Text = tempInt.ToString();
-				settings.HomeScore = tempInt;
+				score = Convert.ToInt32(lblTotalH.Text);
+				score = score + numberOfPts;
+				lblTotalH.Text = score.ToString();
+				settings.HomeScore = score;
 			}//end HOME
 		}//end UpdateScoreboard
 		#endregion

@@ -468,11 +468,11 @@ namespace AIFootball
         /// </summary>
         public void ExecutePlay(String userPlayCalled)
         {
-            String clock;
+            String clockAction;
             Boolean safety = false;
             // Stays "STOP" for incompletions and is cleared on a turnover on downs, so only
             // completed passes, sacks and runs restart the game clock.
-            clock = "STOP";
+            clockAction = "STOP";
             Int32 gain;
             String playDescript;
             Int32 killSeconds;
@@ -633,7 +633,7 @@ namespace AIFootball
                         gui.UpdateStatus("QB sacked for a loss.", false);
                         stats.Update(settings, "SACKS", 1);
                         
-                        clock = "GO";
+                        clockAction = "GO";
                         
                         //********rules on sacked for safety*********
                         if (settings.BallPosition + settings.YardsGained < 1 && settings.YardsToTD > 50)
@@ -660,7 +660,7 @@ namespace AIFootball
 							stats.Update(settings, "PASSCOMP", 1);
 							stats.Update(settings, "PASSYDS", settings.YardsGained);
                             gui.UpdateStatus(gain.ToString() + " yd gain" + settings.PlayDescription, false);
-                            clock = "GO";
+                            clockAction = "GO";
                         }
                     }
                 }
@@ -672,7 +672,7 @@ namespace AIFootball
                     stats.Update(settings, "RUSHATT", 1);
                     stats.Update(settings, "RUSHYDS", settings.YardsGained);
                     gui.UpdateStatus(gain.ToString() + " yd gain" + settings.PlayDescription, false);
-                    clock = "GO";
+                    clockAction = "GO";
                 }
 
                 if (IsTouchdown())
@@ -700,7 +700,7 @@ namespace AIFootball
 
                         if (UpdateDown() == false)
                         {
-                            clock = "";
+                            clockAction = "";
                         }
 
                         ball.RedrawBall(settings.TeamWithBall, settings.SideOfField, settings.BallPosition);
@@ -724,7 +724,7 @@ namespace AIFootball
             }
 
             //ok to start the clock
-            if (clock == "GO" && settings.MinutesLeft != settings.MinutesPerQtr && !settings.InOvertime)
+            if (clockAction == "GO" && settings.MinutesLeft != settings.MinutesPerQtr && !settings.InOvertime)
             {
                 this.clock.Start(ref settings);
             }
